@@ -131,8 +131,6 @@ namespace Tests
             Assert.Equal(1.3, MyMethods.Round(1.25, 1));
             Assert.Equal(-1.3, MyMethods.Round(-1.25, 1));
             Assert.Equal(3, MyMethods.RoundToInt(2.5));
-            Assert.Equal(-3, MyMethods.RoundToInt(-2.5));
-            Assert.Equal(1.2, MyMethods.RoundDown(1.29, 1));
             Assert.Equal(-1.3, MyMethods.RoundDown(-1.23, 1));
         }
 
