@@ -29,6 +29,14 @@ namespace Tests
             string saved = File.ReadAllText(path);
             Assert.DoesNotContain("WindowPosition", saved);
             Assert.Contains("<Color>red</Color>", saved);
+
+            // No declaration, or a comment before the root, must not change which node is searched.
+            foreach (string head in new[] { "", "<!-- c -->" })
+            {
+                File.WriteAllText(path, head + "<Settings><WindowPosition X=\"1\" /><Color>red</Color></Settings>");
+                Assert.False(new MainForm().FormatXml(path));
+                Assert.DoesNotContain("WindowPosition", File.ReadAllText(path));
+            }
             File.Delete(path);
         }
 

@@ -72,14 +72,13 @@ namespace PositionResetter
         public void RemoveNode(string name)
         {
             // Walks backwards so that removing a child does not shift the indexes still to be
-            // visited. Only direct children of ChildNodes[1] are checked, which is the root only
-            // when the file starts with a declaration.
-            for (int i = xmlDocument.ChildNodes[1].ChildNodes.Count - 1; i >= 0; i--)
+            // visited. Only direct children of the root element are checked.
+            for (int i = rootElement.ChildNodes.Count - 1; i >= 0; i--)
             {
-                // xmlDocument.ChildNodes[1]の真下の子ノードが対象
-                if (xmlDocument.ChildNodes[1].ChildNodes[i].Name == name)
+                // ルートエレメントの真下の子ノードが対象
+                if (rootElement.ChildNodes[i].Name == name)
                 {
-                    xmlDocument.ChildNodes[1].RemoveChild(xmlDocument.ChildNodes[1].ChildNodes[i]);
+                    rootElement.RemoveChild(rootElement.ChildNodes[i]);
                 }
             }
             

@@ -559,8 +559,8 @@ namespace DradeTra.CommonMethods
             int changeIndex;
             for (int i = 0; i < data.Length; i++)
             {
-                // Each position is swapped with any index, its own included.
-                changeIndex = cRand.Next(data.Length);
+                // Each position is swapped with itself or a later index.
+                changeIndex = cRand.Next(i, data.Length);
                 workStr = data[i];
                 data[i] = data[changeIndex];
                 data[changeIndex] = workStr;
