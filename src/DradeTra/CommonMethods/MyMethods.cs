@@ -23,10 +23,10 @@ namespace DradeTra.CommonMethods
         public int Min;
         public int Max;
 
-        public Range(int val1, int val2)
+        public Range(int min, int max)
         {
-            Min = val1;
-            Max = val2;
+            Min = min;
+            Max = max;
         }
     }
 
