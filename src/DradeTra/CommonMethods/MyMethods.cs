@@ -76,12 +76,12 @@ namespace DradeTra.CommonMethods
                 float c = (float)max - min;
                 if (lum <= 0.5f)
                 {
-                    sat = c / (float)(max + min);
+                    sat = c / (max + min);
                 }
                 else
                 {
                     // Above half luminance, the 510-max-min divisor keeps sat within 0..1.
-                    sat = c / (float)(510 - max - min);
+                    sat = c / (510 - max - min);
                 }
 
                 float cr = (max - color.R) / c;
@@ -106,7 +106,7 @@ namespace DradeTra.CommonMethods
                 {
                     hue += 360;
                 }
-            };
+            }
             result = 0;
             // Any parameter other than 0, 1 or 2 returns 0.
             switch (parameter)
@@ -534,8 +534,7 @@ namespace DradeTra.CommonMethods
             // max is inclusive: min 1, max 6 gives 1..6. A new time-seeded Random on every call
             // means calls in quick succession can return the same value.
             Random cRand = new Random();
-            int val = cRand.Next(max - (min) + 1) + (min);
-            return val;
+            return cRand.Next(max - min + 1) + min;
         }
 
         /// <summary>
@@ -545,8 +544,7 @@ namespace DradeTra.CommonMethods
         {
             // Adding seed to TickCount gives callers in the same tick different sequences.
             Random cRand = new Random(System.Environment.TickCount + seed);
-            int val = cRand.Next(max - (min) + 1) + (min);
-            return val;
+            return cRand.Next(max - min + 1) + min;
         }
 
         /// <summary>
@@ -986,8 +984,7 @@ namespace DradeTra.CommonMethods
         {
             int position = pathName.LastIndexOf("\\");
             // With no backslash, position is -1 and the whole string comes back.
-            string retvalue = MyMethods.Right(pathName, pathName.Length - position - 1);
-            return retvalue;
+            return MyMethods.Right(pathName, pathName.Length - position - 1);
         }
 
 
